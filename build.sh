@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 dotnet build OntoGen.slnx -nologo -v q
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -parallel none "$@" | tee /tmp/ontogen-tests.log
+xvfb-run -a mono "$runner" tests/bin/Debug/Tests.dll -parallel none -noshadow "$@" | tee /tmp/ontogen-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E 'Total: [0-9]+' /tmp/ontogen-tests.log | tail -1)
