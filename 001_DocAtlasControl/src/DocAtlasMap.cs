@@ -150,6 +150,7 @@ namespace DocAtlasControl {
             get { return _ShowKeyWdNm; }
             set {
                 _ShowKeyWdNm = value;
+                cbShowKeyWd.Checked = value;
                 pbCanvas.Refresh();
             }
         }
@@ -167,6 +168,7 @@ namespace DocAtlasControl {
             get { return _ShowMgGlass; }
             set {
                 _ShowMgGlass = value;
+                cbShowMgGlass.Checked = value;
                 pbCanvas.Refresh();
             }
         }
@@ -606,7 +608,7 @@ namespace DocAtlasControl {
         }
 
         public void UnselectAll() {
-            DocAtlasLib.UnselectAll(VizMapId);
+            if (VizMapId != -1) DocAtlasLib.UnselectAll(VizMapId);
             pbCanvas.Refresh();
         }
 
