@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NetOntoGenLib;
+using OntoGenGUI;
+using Xunit;
+
+namespace OntoGenGUITests {
+  // the dialogs, list items and similarity graph of OntoGenGUI, each over a small collection
+  public class DialogTests {
+    // three sport (s3 = s1's text) and three cooking documents, named; returns the document ids by name
+    static Dictionary<string, int> LoadDocs() {
+      string FNm = Path.Combine(Path.GetTempPath(), "ogdlg-" + Guid.NewGuid().ToString("N") + ".txt");
+      File.WriteAllLines(FNm, new[] {
+        "s1 football match goal team", "s2 football goal keeper team", "s3 football match goal team",
+        "c1 recipe oven bake bread", "c2 bake cake oven sugar", "c3 recipe soup bread pot" });
+      OntoGenLib.LoadNmLineDoc(FNm, true, OntoGenLib.GenSwSet("Empty"), "None", 1, 1);
+      OntoGenLib.PrepareOntology(false);
+      File.Delete(FNm);
+      OntoGenLib.SelectCpt(0);
+      var DIdH = new Dictionary<string, int>();
+      for (int ConDIdN = 0; ConDIdN < OntoGenLib.GetContextDIds(); ConDIdN++) {
+        int DId = OntoGenLib.GetContextDId(ConDIdN);
+        DIdH[OntoGenLib.GetDocNm(DId)] = DId;
+      }
+      return DIdH;
+    }
+
+    static T Ctl<T>(Control Parent, string CtlNm) where T : Control {
+      return (T)Parent.Controls.Find(CtlNm, true)[0];
+    }
+
+    static List<string> Words() {
+      var WordV = new List<string>();
+      for (int WId = 0; WId < OntoGenLib.GetWords(); WId++) WordV.Add(OntoGenLib.GetWordStr(WId));
+      return WordV;
+    }
+
+    [Fact]
+    public void ParserParamsGiveTheChosenSettings() {
+      using (var Dlg = new frmParserParams()) {
+        var cbSw = Ctl<ComboBox>(Dlg, "cbSwSetType");
+        var cbStem = Ctl<ComboBox>(Dlg, "cbStemmerType");
+        cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Empty"));
+        cbStem.SelectedIndex = cbStem.Items.Count - 1;
+        Ctl<NumericUpDown>(Dlg, "nudMxNGramLen").Value = 2;
+        Ctl<NumericUpDown>(Dlg, "nudMnNGramFq").Value = 3;
+        Assert.Equal("None", Dlg.StemmerType);
+        Assert.Equal(2, Dlg.MxNGramLen);
+        Assert.Equal(3, Dlg.MnNGramFq);
+        // the chosen (empty) stop-word set keeps "the"; the standard one drops it
+        string FNm = Path.GetTempFileName();
+        File.WriteAllLines(FNm, new[] { "the cat sat", "the dog ran" });
+        OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
+        Assert.Contains("the", Words());
+        cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Standard"));
+        OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
+        Assert.DoesNotContain("the", Words());
+        File.Delete(FNm);
+      }
+    }
+
+    [Fact]
+    public void ExportDialogsGiveThePictureSize() {
+      using (var Dlg = new frmExportOntoViz()) {
+        Ctl<NumericUpDown>(Dlg, "nudResolutionX").Value = 800;
+        Ctl<NumericUpDown>(Dlg, "nudResolutionY").Value = 600;
+        Ctl<NumericUpDown>(Dlg, "nudFontSize").Value = 14;
+        Assert.Equal(new[] { 800, 600, 14 }, new[] { Dlg.ResolutionX, Dlg.ResolutionY, Convert.ToInt32(Dlg.FontSize) });
+      }
+      using (var Dlg = new frmExportCptViz()) {
+        Ctl<NumericUpDown>(Dlg, "nudResolutionX").Value = 320;
+        Ctl<NumericUpDown>(Dlg, "nudResolutionY").Value = 200;
+        Assert.Equal(new[] { 320, 200 }, new[] { Dlg.ResolutionX, Dlg.ResolutionY });
+      }
+    }
+
+    [Fact]
+    public void SelectFromAllConceptsLeavesOutTheConceptAndItsSubConcepts() {
+      LoadDocs();
+      OntoGenLib.AddEmptyConcept();
+      int CptIdA = OntoGenLib.GetSelectedCptId();
+      OntoGenLib.AddEmptyConcept();
+      OntoGenLib.SetCptNm(OntoGenLib.GetSelectedCptId(), "A1");
+      OntoGenLib.SelectCpt(0);
+      OntoGenLib.AddEmptyConcept();
+      int CptIdB = OntoGenLib.GetSelectedCptId();
+      OntoGenLib.SetCptNm(CptIdB, "B");
+      using (var Dlg = new frmSelectFromAllConcepts("Select concept", "Select new super-concept:", CptIdA)) {
+        var lb = Ctl<ListBox>(Dlg, "lbConcepts");
+        Assert.Equal(new[] { OntoGenLib.GetCptNm(0), "B" }, lb.Items.Cast<string>().OrderBy(s => s == "B"));
+        lb.SelectedItem = "B";
+        Assert.Equal(CptIdB, Dlg.SelectedCptId);
+      }
+    }
+
+    [Fact]
+    public void ConceptNameSuggestTakesAPickedOrTypedName() {
+      LoadDocs();
+      using (var Dlg = new frmConceptNameSuggest(0)) {
+        Dlg.Show();
+        var lv = Ctl<ListView>(Dlg, "lvSuggestNms");
+        Assert.Contains("football", lv.Items.Cast<ListViewItem>().Select(Item => Item.Text));
+        lv.Items[1].Selected = true;
+        Assert.Equal(lv.Items[1].Text, Dlg.NewConceptNm);
+        Ctl<TextBox>(Dlg, "txtConceptNm").Text = "Sport";
+        Assert.Equal("Sport", Dlg.NewConceptNm);
+      }
+    }
+
+    [Fact]
+    public void ConceptSuggestQueryBuildsASubConceptFromAnswers() {
+      LoadDocs();
+      int CptIds = OntoGenLib.GetCptIds();
+      using (var Dlg = new frmConceptSuggestQuery()) {
+        Dlg.Show();
+        // a query with no known word is refused and can be changed
+        Ctl<TextBox>(Dlg, "txtQuery").Text = "xyzzy";
+        Ctl<Button>(Dlg, "btnStart").PerformClick();
+        Assert.Contains("change it", Ctl<Label>(Dlg, "lblStatus").Text);
+        Assert.True(Ctl<TextBox>(Dlg, "txtQuery").Enabled);
+        Assert.False(Ctl<Button>(Dlg, "btnYes").Enabled);
+        Ctl<TextBox>(Dlg, "txtQuery").Text = "football";
+        Ctl<Button>(Dlg, "btnStart").PerformClick();
+        Assert.StartsWith("s", Ctl<TextBox>(Dlg, "txtDocTitle").Text);
+        for (int QueryN = 0; QueryN < 6 && Ctl<Button>(Dlg, "btnYes").Enabled; QueryN++) {
+          bool SportP = Ctl<TextBox>(Dlg, "txtDocTitle").Text.StartsWith("s");
+          Ctl<Button>(Dlg, SportP ? "btnYes" : "btnNo").PerformClick();
+        }
+        Assert.Equal("Positive documents: 3", Ctl<Label>(Dlg, "lblPosDocs").Text);
+        Ctl<Button>(Dlg, "btnFinish").PerformClick();
+        Assert.Equal(DialogResult.OK, Dlg.DialogResult);
+      }
+      Assert.Equal(CptIds + 1, OntoGenLib.GetCptIds());
+      Assert.Equal(3, OntoGenLib.GetCptDocs(OntoGenLib.GetSelectedCptId()));
+    }
+
+    [Fact]
+    public void DocListNodeWarnsWhileItsCheckDiffersFromTheConcept() {
+      using (var lv = new ListView { CheckBoxes = true }) {
+        var DocNode = new DocListNode(LoadDocs()["s1"], 0.5);
+        lv.Items.Add(DocNode);
+        Assert.True(DocNode.Checked);
+        DocNode.Checked = false;
+        DocNode.WarningRefresh();
+        Assert.Equal(Color.Yellow, DocNode.BackColor);
+        DocNode.Checked = true;
+        DocNode.WarningRefresh();
+        Assert.NotEqual(Color.Yellow, DocNode.BackColor);
+      }
+    }
+
+    class ClickSimGraph : SimGraph {
+      public void ClickAt(int X) { OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, X, 10, 0)); }
+    }
+
+    [Fact]
+    public void SimGraphClickGivesTheDocumentUnderThePointer() {
+      Dictionary<string, int> DIdH = LoadDocs();
+      // a concept of s1, s2 and c1: s3 (s1's text) is more similar to it than c1, yet drawn after it
+      int[] CptDIdV = { DIdH["s1"], DIdH["s2"], DIdH["c1"] };
+      OntoGenLib.AddEmptyConcept();
+      int CptId = OntoGenLib.GetSelectedCptId();
+      int DIdV = OntoGenLib.GenIntV();
+      foreach (int DId in CptDIdV) OntoGenLib.AddIntVVal(DIdV, DId);
+      OntoGenLib.SetCptDIdV(CptId, DIdV, false);
+      OntoGenLib.DelIntV(DIdV);
+      OntoGenLib.SetContextDocsP(true);
+      OntoGenLib.SelectCpt(CptId);
+      using (var sg = new ClickSimGraph { Size = new Size(600, 100) }) {
+        var ClickDIdV = new List<int>();
+        sg.DocSelected += (sender, e) => ClickDIdV.Add(e.DocId);
+        // six documents, a bar of 100 pixels each: the concept's three come first
+        for (int X = 50; X < 600; X += 100) sg.ClickAt(X);
+        Assert.Equal(CptDIdV.OrderBy(DId => DId), ClickDIdV.Take(3).OrderBy(DId => DId));
+        Assert.Equal(6, ClickDIdV.Distinct().Count());
+      }
+    }
+  }
+}
