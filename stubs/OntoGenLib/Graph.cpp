@@ -79,7 +79,17 @@ OG_EXPORT void PlaceGraph() {
   PlacedP = true;
 }
 
-static std::u16string GetU16Str(const std::string& Str) { return std::u16string(Str.begin(), Str.end()); }
+// UTF-8 to UTF-16 (characters beyond the first plane become '?')
+static std::u16string GetU16Str(const std::string& Str) {
+  std::u16string U16Str;
+  for (size_t ChN = 0; ChN < Str.size(); ) {
+    unsigned char Ch = Str[ChN]; int Len = Ch < 0x80 ? 1 : Ch < 0xE0 ? 2 : Ch < 0xF0 ? 3 : 4;
+    char16_t U16Ch = Len == 1 ? Ch : Len == 2 ? Ch & 0x1F : Ch & 0x0F;
+    for (int ByteN = 1; ByteN < Len && ChN + ByteN < Str.size(); ByteN++) { U16Ch = (U16Ch << 6) | (Str[ChN + ByteN] & 0x3F); }
+    U16Str += Len == 4 ? u'?' : U16Ch; ChN += Len;
+  }
+  return U16Str;
+}
 
 static GpPtr NewFont(int FontSize) {
   GpPtr Family = NULL, Font = NULL;
