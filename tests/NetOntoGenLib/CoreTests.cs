@@ -23,17 +23,17 @@ namespace NetOntoGenLibTests {
     static readonly string[] SportCookLines = {
       "s1 !sport football match goal team player", "s2 !sport football league goal striker", "s3 !sport tennis match player serve",
       "c1 !cook pasta sauce tomato garlic oven", "c2 !cook bread oven flour yeast", "c3 !cook soup tomato garlic onion" };
-    static void Load(string SwSetType = "Empty", string StemmerType = "None") {
+    internal static void Load(string SwSetType = "Empty", string StemmerType = "None") {
       OntoGenLib.LoadNmLineDoc(TmpFile(SportCookLines), true, OntoGenLib.GenSwSet(SwSetType), StemmerType, 1, 1);
       OntoGenLib.PrepareOntology(false);
     }
 
-    static int NewIntV(IEnumerable<int> Vals) {
+    internal static int NewIntV(IEnumerable<int> Vals) {
       int IntVId = OntoGenLib.GenIntV();
       foreach (int Val in Vals) OntoGenLib.AddIntVVal(IntVId, Val);
       return IntVId;
     }
-    static List<int> ReadIntV(int IntVId) {
+    internal static List<int> ReadIntV(int IntVId) {
       var Vals = Enumerable.Range(0, OntoGenLib.GetIntVLen(IntVId)).Select(ValN => OntoGenLib.GetIntVVal(IntVId, ValN)).ToList();
       OntoGenLib.DelIntV(IntVId);
       return Vals;
@@ -43,10 +43,10 @@ namespace NetOntoGenLibTests {
       OntoGenLib.DelStrV(StrVId);
       return Vals;
     }
-    static List<string> Words() { return Enumerable.Range(0, OntoGenLib.GetWords()).Select(OntoGenLib.GetWordStr).ToList(); }
-    static List<int> Subs(int CptId) { return ReadIntV(OntoGenLib.GetSubCptIdV(CptId)); }
+    internal static List<string> Words() { return Enumerable.Range(0, OntoGenLib.GetWords()).Select(OntoGenLib.GetWordStr).ToList(); }
+    internal static List<int> Subs(int CptId) { return ReadIntV(OntoGenLib.GetSubCptIdV(CptId)); }
     // a new selected sub-concept of Father with the given documents
-    static int NewCpt(int Father, string Nm, params int[] DIdV) {
+    internal static int NewCpt(int Father, string Nm, params int[] DIdV) {
       OntoGenLib.SelectCpt(Father);
       OntoGenLib.AddEmptyConcept();
       int CptId = OntoGenLib.GetSelectedCptId(), IntVId = NewIntV(DIdV);

@@ -11,40 +11,12 @@ namespace NetOntoGenLibTests {
   public class ExtTests {
     static string TmpFNm(string Ext) { return Path.Combine(Path.GetTempPath(), "ogext-" + Guid.NewGuid().ToString("N") + Ext); }
 
-    // three sport and three cooking documents, named, with categories; ontology with the root only
-    static void LoadDocs() {
-      string FNm = TmpFNm(".txt");
-      File.WriteAllLines(FNm, new[] {
-        "s1 !sport football match goal team player", "s2 !sport football league goal striker", "s3 !sport tennis match player serve",
-        "c1 !cook pasta sauce tomato garlic oven", "c2 !cook bread oven flour yeast", "c3 !cook soup tomato garlic onion" });
-      OntoGenLib.LoadNmLineDoc(FNm, true, OntoGenLib.GenSwSet("Empty"), "None", 1, 1);
-      OntoGenLib.PrepareOntology(false);
-      File.Delete(FNm);
-    }
-
-    static List<int> SubCptIds(int CptId) {
-      int IntVId = OntoGenLib.GetSubCptIdV(CptId);
-      var CptIdV = Enumerable.Range(0, OntoGenLib.GetIntVLen(IntVId)).Select(ValN => OntoGenLib.GetIntVVal(IntVId, ValN)).ToList();
-      OntoGenLib.DelIntV(IntVId);
-      return CptIdV;
-    }
-
     // root, "Sport" (s*) and "Cook & co" (c*) under it, "uses" from Cook to Sport; returns { sport, cook } ids
     static int[] BuildOntology() {
-      LoadDocs();
-      var CptIdV = new List<int>();
-      foreach (string Prefix in new[] { "s", "c" }) {
-        OntoGenLib.SelectCpt(0);
-        OntoGenLib.AddEmptyConcept();
-        int CptId = OntoGenLib.GetSelectedCptId(), IntVId = OntoGenLib.GenIntV();
-        for (int DId = 0; DId < 6; DId++) { if (OntoGenLib.GetDocNm(DId).StartsWith(Prefix)) OntoGenLib.AddIntVVal(IntVId, DId); }
-        OntoGenLib.SetCptDIdV(CptId, IntVId, false);
-        OntoGenLib.DelIntV(IntVId);
-        OntoGenLib.SetCptNm(CptId, Prefix == "s" ? "Sport" : "Cook & <co>");
-        CptIdV.Add(CptId);
-      }
+      CoreTests.Load();
+      int[] CptIdV = { CoreTests.NewCpt(0, "Sport", 0, 1, 2), CoreTests.NewCpt(0, "Cook & <co>", 3, 4, 5) };
       OntoGenLib.AddRlt(CptIdV[1], CptIdV[0], "uses", true);
-      return CptIdV.ToArray();
+      return CptIdV;
     }
 
     // every concept as "id name [sub-concepts] {documents}" plus the selected concept's relations
@@ -55,7 +27,7 @@ namespace NetOntoGenLibTests {
         OntoGenLib.SelectCpt(CptId);
         var DocNmV = Enumerable.Range(0, OntoGenLib.GetContextDIds()).Select(OntoGenLib.GetContextDId)
           .Where(OntoGenLib.IsDocInCpt).Select(OntoGenLib.GetDocNm).OrderBy(Nm => Nm);
-        LnV.Add(CptId + " " + OntoGenLib.GetCptNm(CptId) + " [" + string.Join(",", SubCptIds(CptId)) + "] {" + string.Join(",", DocNmV) + "}");
+        LnV.Add(CptId + " " + OntoGenLib.GetCptNm(CptId) + " [" + string.Join(",", CoreTests.Subs(CptId)) + "] {" + string.Join(",", DocNmV) + "}");
       }
       OntoGenLib.SelectCpt(CptIdV[1]);
       for (int RltN = 0; RltN < OntoGenLib.GetOutRlts(); RltN++) LnV.Add(OntoGenLib.GetOutRltNm(RltN) + " -> " + OntoGenLib.GetOutRltCptId(RltN));
@@ -65,7 +37,7 @@ namespace NetOntoGenLibTests {
 
     [Fact]
     public void ActiveLearningAddsSubConceptOfPositiveAnswers() {
-      LoadDocs();
+      CoreTests.Load();
       Assert.True(OntoGenLib.ALStart(0, "football goal", 1, 1.0, 1.0));
       var AskedV = new List<string>();
       while (OntoGenLib.ALGenQuery()) {
@@ -81,14 +53,14 @@ namespace NetOntoGenLibTests {
       Assert.NotEqual("", OntoGenLib.ALKeyWdStr());
       OntoGenLib.ALFinish();
       int NewCptId = OntoGenLib.GetSelectedCptId();
-      Assert.Equal(new List<int> { NewCptId }, SubCptIds(0));
+      Assert.Equal(new List<int> { NewCptId }, CoreTests.Subs(0));
       Assert.Equal(3, OntoGenLib.GetCptDocs(NewCptId));
       Assert.False(OntoGenLib.ALGenQuery());
     }
 
     [Fact]
     public void ActiveLearningRefusesUnknownQueryAndEmptyConcept() {
-      LoadDocs();
+      CoreTests.Load();
       Assert.False(OntoGenLib.ALStart(0, "zebra", 1, 1.0, 1.0));
       Assert.False(OntoGenLib.ALGenQuery());
       OntoGenLib.SelectCpt(0);
@@ -99,7 +71,7 @@ namespace NetOntoGenLibTests {
 
     [Fact]
     public void NameSuggestionsFromKeyWordsAndTermList() {
-      LoadDocs();
+      CoreTests.Load();
       string FNm = TmpFNm(".terms");
       File.WriteAllLines(FNm, new[] { "Football Match", "unknown thing", "tomato" });
       OntoGenLib.LoadLwOntoCfier(FNm);
@@ -125,7 +97,7 @@ namespace NetOntoGenLibTests {
       foreach (bool DigLibP in new[] { false, true }) {
         string FNm = TmpFNm(".rdf");
         OntoGenLib.SaveRdf(FNm, DigLibP);
-        LoadDocs();
+        CoreTests.Load();
         OntoGenLib.LoadRdf(FNm, FNm + ".bow");
         Assert.Equal(Before, Describe(CptIdV));
         File.Delete(FNm); File.Delete(FNm + ".bow");

@@ -33,12 +33,6 @@ namespace OntoGenGUITests {
       return (T)Parent.Controls.Find(CtlNm, true)[0];
     }
 
-    static List<string> Words() {
-      var WordV = new List<string>();
-      for (int WId = 0; WId < OntoGenLib.GetWords(); WId++) WordV.Add(OntoGenLib.GetWordStr(WId));
-      return WordV;
-    }
-
     [Fact]
     public void ParserParamsGiveTheChosenSettings() {
       using (var Dlg = new frmParserParams()) {
@@ -55,10 +49,10 @@ namespace OntoGenGUITests {
         string FNm = Path.GetTempFileName();
         File.WriteAllLines(FNm, new[] { "the cat sat", "the dog ran" });
         OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
-        Assert.Contains("the", Words());
+        Assert.Contains("the", NetOntoGenLibTests.CoreTests.Words());
         cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Standard"));
         OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
-        Assert.DoesNotContain("the", Words());
+        Assert.DoesNotContain("the", NetOntoGenLibTests.CoreTests.Words());
         File.Delete(FNm);
       }
     }
