@@ -65,7 +65,7 @@ OG_EXPORT int ALPosDocN() { return (int)GetALPosDIdV().size(); }
 OG_EXPORT void ALFinish() {
   std::vector<int> DIdV = GetALPosDIdV();
   if (AL.OnP && !DIdV.empty()) {
-    SelectCpt(AddCpt(GetKeyWdStr(GetCentroid(DIdV), 3), AL.CptId, DIdV));
+    AddCpt(GetKeyWdStr(GetCentroid(DIdV), 3), AL.CptId, DIdV);
   }
   ALClr();
 }

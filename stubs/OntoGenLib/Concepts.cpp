@@ -91,10 +91,12 @@ static void TrainCptMd(TCpt& Cpt, double SvmC, double SvmJ) {
   for (int DId : GetParentDIdV(Cpt)) { if (!Cpt.DIdSet.count(DId)) { NegDIdV.push_back(DId); } }
   TrainLinMd(GetCptDIdV(Cpt.CptId), NegDIdV, SvmC, SvmJ, Cpt.Md);
 }
-OG_EXPORT void CalcCptMd(int CptId, double SvmC, double SvmJ, int SvmTime) { if (TCpt* Cpt = TreeCpt(CptId)) { TrainCptMd(*Cpt, SvmC, SvmJ); } }
+OG_EXPORT void CalcCptMd(int CptId, double SvmC, double SvmJ, int SvmTime) {
+  if (TCpt* Cpt = TreeCpt(CptId)) { Cpt->SvmC = SvmC; Cpt->SvmJ = SvmJ; TrainCptMd(*Cpt, SvmC, SvmJ); }
+}
 OG_EXPORT void CalcCptSvmKeyWd(int CptId) {
   TCpt* Cpt = TreeCpt(CptId); if (!Cpt) { return; }
-  if (!Cpt->Md.Ok) { TrainCptMd(*Cpt, 1, 1); }
+  TrainCptMd(*Cpt, Cpt->SvmC, Cpt->SvmJ);
   Cpt->SvmKeyWdStr = Cpt->Md.Ok ? GetLinMdKeyWdStr(Cpt->Md, 20) : "";
 }
 OG_EXPORT void CalcCptCompactness(int CptId) {
@@ -106,7 +108,7 @@ OG_EXPORT void CalcCptCompactness(int CptId) {
 // share of the parent's documents the model classifies right (1 when no model can be trained: one side is empty)
 OG_EXPORT void CalcCptClarity(int CptId) {
   TCpt* Cpt = TreeCpt(CptId); if (!Cpt) { return; }
-  if (!Cpt->Md.Ok) { TrainCptMd(*Cpt, 1, 1); }
+  TrainCptMd(*Cpt, Cpt->SvmC, Cpt->SvmJ);
   std::vector<int> DIdV = GetParentDIdV(*Cpt); int RightDocs = 0;
   for (int DId : DIdV) { RightDocs += !Cpt->Md.Ok || (PredictLinMd(Cpt->Md, Ses.DocV[DId].SpV) > 0) == (Cpt->DIdSet.count(DId) > 0); }
   Cpt->Clarity = DIdV.empty() ? 1 : (double)RightDocs / DIdV.size();
@@ -165,7 +167,7 @@ OG_EXPORT void RefreshRefLists() {
     const std::pair<int, double>& b) { return a.second > b.second; });
 }
 OG_EXPORT void SelectCpt(int CptId) {
-  if (TreeCpt(CptId)) { Ses.SelCptId = CptId; }
+  if (TreeCpt(CptId) && CptId != Ses.SelCptId) { Ses.SelCptId = CptId; Ses.SugCptV.clear(); }
   RefreshContext(); RefreshRefLists();
 }
 OG_EXPORT int GetSelectedCptId() { return Ses.SelCptId; }
@@ -310,6 +312,10 @@ OG_EXPORT void PruneConcepts(int FatherCptId, int CptIdVId) {
     auto& DIdSet = Ses.CptH[CptId].DIdSet;
     for (auto It = DIdSet.begin(); It != DIdSet.end(); ) { It = KeepDIdSet.count(*It) ? std::next(It) : DIdSet.erase(It); }
   }
+  for (auto& Sug : Ses.SugCptV) {
+    for (auto It = Sug.DIdSet.begin(); It != Sug.DIdSet.end(); ) { It = KeepDIdSet.count(*It) ? std::next(It) : Sug.DIdSet.erase(It); }
+  }
+  Ses.SugCptV.erase(std::remove_if(Ses.SugCptV.begin(), Ses.SugCptV.end(), [](const TCpt& Sug) { return Sug.DIdSet.empty(); }), Ses.SugCptV.end());
   RefreshContext();
 }
 OG_EXPORT void UniteConcepts(int CptId1, int CptId2) {

@@ -1,6 +1,7 @@
-// Stand-in for the native OntoGenLib.dll: the ontology saved as RDF/XML (with its collection in
-// RdfFNm + ".bow") and loaded back, and exported as OWL, Prolog facts and CSV.
+// Stand-in for the native OntoGenLib.dll: the ontology saved as RDF/XML (with its parser settings,
+// and its collection in RdfFNm + ".bow") and loaded back, and exported as OWL, Prolog facts and CSV.
 #include <fstream>
+#include <sstream>
 #include "OntoGen.h"
 
 static std::string XmlEsc(const std::string& Str) {
@@ -44,6 +45,9 @@ OG_EXPORT void SaveRdf(const char* RdfFNm, int DigLibP) {
     FOut << " <og:RelationType rdf:ID=\"t" << RltTypeN << "\" og:directed=\"" << Ses.RltTypeV[RltTypeN].DirectedP
       << "\"><rdfs:label>" << XmlEsc(Ses.RltTypeV[RltTypeN].Nm) << "</rdfs:label></og:RelationType>\n";
   }
+  std::string SwStr; for (const std::string& Sw : Ses.Parser.SwSet) { SwStr += (SwStr.empty() ? "" : " ") + Sw; }
+  FOut << " <og:Parser og:stemmer=\"" << XmlEsc(Ses.Parser.StemmerType) << "\" og:maxNGramLen=\"" << Ses.Parser.MxNGramLen
+    << "\" og:minNGramFq=\"" << Ses.Parser.MnNGramFq << "\"><og:stopWords>" << XmlEsc(SwStr) << "</og:stopWords></og:Parser>\n";
   for (int CptId : GetCptPreOrder()) {
     const TCpt& Cpt = Ses.CptH[CptId];
     FOut << " <og:Concept rdf:ID=\"c" << CptId << "\">\n  <rdfs:label>" << XmlEsc(Cpt.Nm) << "</rdfs:label>\n";
@@ -76,10 +80,11 @@ static int GetAttrN(const std::string& Ln, const std::string& Key) {
   return atoi(Ln.c_str() + Pos);
 }
 
-static std::string GetLabel(const std::string& Ln) {
-  size_t Beg = Ln.find("<rdfs:label>") + 12;
-  return XmlUnEsc(Ln.substr(Beg, Ln.find("</rdfs:label>") - Beg));
+static std::string GetElt(const std::string& Ln, const std::string& Tag, const std::string& EndTag) {
+  size_t Beg = Ln.find(Tag) + Tag.size();
+  return XmlUnEsc(Ln.substr(Beg, Ln.find(EndTag, Beg) - Beg));
 }
+static std::string GetLabel(const std::string& Ln) { return GetElt(Ln, "<rdfs:label>", "</rdfs:label>"); }
 
 OG_EXPORT void LoadRdf(const char* RdfFNm, const char* BowFNm) {
   std::ifstream FIn(RdfFNm); if (!FIn) { return; }
@@ -87,7 +92,12 @@ OG_EXPORT void LoadRdf(const char* RdfFNm, const char* BowFNm) {
   Ses.RltTypeV.clear();
   std::string Ln; int CptId = -1, DId = -1;
   while (std::getline(FIn, Ln)) {
-    if (Ln.find("<og:RelationType ") != std::string::npos) {
+    if (Ln.find("<og:Parser ") != std::string::npos) {
+      Ses.Parser.StemmerType = GetElt(Ln, "og:stemmer=\"", "\"");
+      Ses.Parser.MxNGramLen = GetAttrN(Ln, "og:maxNGramLen"); Ses.Parser.MnNGramFq = GetAttrN(Ln, "og:minNGramFq");
+      std::istringstream SwIn(GetElt(Ln, "<og:stopWords>", "</og:stopWords>")); std::string Sw;
+      Ses.Parser.SwSet.clear(); while (SwIn >> Sw) { Ses.Parser.SwSet.insert(Sw); }
+    } else if (Ln.find("<og:RelationType ") != std::string::npos) {
       Ses.RltTypeV.push_back({GetLabel(Ln), GetAttrN(Ln, "og:directed") == 1});
     } else if (Ln.find("<og:Concept ") != std::string::npos) {
       CptId = GetAttrN(Ln, "rdf:ID"); DId = -1;

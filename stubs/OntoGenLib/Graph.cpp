@@ -151,13 +151,11 @@ OG_EXPORT void DrawGraph(int FontSize, int RltFontSize) {
   GdipDeletePen(Pen); GdipDeletePen(RltPen); GdipDeleteFont(Font); GdipDeleteFont(RltFont);
 }
 
-// the concept whose box is nearest the pixel in the last drawing
+// the concept whose box holds the pixel in the last drawing, else -1
 OG_EXPORT int GetVrtxId(int X, int Y) {
-  int BestCptId = -1; double BestDist = 0;
   for (const auto& CptBox : DrawnBoxV) {
     const GpRect& Box = CptBox.second;
-    double Dist = hypot(std::max({Box.X - X, 0, X - Box.X - Box.Width}), std::max({Box.Y - Y, 0, Y - Box.Y - Box.Height}));
-    if (BestCptId == -1 || Dist < BestDist) { BestCptId = CptBox.first; BestDist = Dist; }
+    if (X >= Box.X && X <= Box.X + Box.Width && Y >= Box.Y && Y <= Box.Y + Box.Height) { return CptBox.first; }
   }
-  return BestCptId;
+  return -1;
 }

@@ -33,7 +33,7 @@ struct TCpt {
   std::vector<int> SubCptIdV;
   std::set<int> DIdSet;
   std::string SvmKeyWdStr; // set by CalcCptSvmKeyWd
-  TLinMd Md; // set by CalcCptMd
+  TLinMd Md; double SvmC = 1, SvmJ = 1; // set by CalcCptMd; retrained by CalcCptSvmKeyWd and CalcCptClarity
   double Compactness = 0, Clarity = 0; // set by CalcCptCompactness / CalcCptClarity
 };
 
@@ -99,7 +99,7 @@ bool TrainLinMd(const std::vector<int>& PosDIdV, const std::vector<int>& NegDIdV
 double PredictLinMd(const TLinMd& Md, const TSpV& SpV); // decision value, > 0 = positive
 std::string GetLinMdKeyWdStr(const TLinMd& Md, int Words); // words of the largest positive weights
 
-// .bow format (see STANDINS.md): SaveBowFile writes the collection; LoadBowFile starts a new
+// .bow format (see README): SaveBowFile writes the collection; LoadBowFile starts a new
 // collection from one (ontology cleared) and returns true when its documents carry categories
 bool SaveBowFile(const std::string& FNm);
 bool LoadBowFile(const std::string& FNm);
