@@ -848,7 +848,7 @@ namespace DocAtlasControl {
             this.txtSelPointNm.Size = new Size(180, 25);
             this.txtSelPointNm.TabIndex = 1;
             // lblSelDocLink
-            this.lblSelDocLink.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.lblSelDocLink.Dock = DockStyle.Right;
             this.lblSelDocLink.AutoSize = true;
             this.lblSelDocLink.Location = new Point(153, 1);
             this.lblSelDocLink.Name = "lblSelDocLink";
@@ -1104,14 +1104,15 @@ namespace DocAtlasControl {
             this.splitContainer2.Panel1.Controls.Add(this.lblVizMapId);
             this.splitContainer2.Panel1.Controls.Add(this.pbCanvas);
             this.splitContainer2.Panel1.Controls.Add(this.gbMapProperties);
-            this.splitContainer2.Panel2.Controls.Add(this.lblFrameNm);
             this.splitContainer2.Panel2.Controls.Add(this.sbFrameN);
+            this.splitContainer2.Panel2.Controls.Add(this.lblFrameNm);
             this.splitContainer2.Panel2Collapsed = true;
             this.splitContainer2.Size = new Size(478, 583);
             this.splitContainer2.SplitterDistance = 554;
             this.splitContainer2.TabIndex = 2;
             // lblFrameNm
             this.lblFrameNm.BackColor = SystemColors.HotTrack;
+            this.lblFrameNm.Dock = DockStyle.Left;
             this.lblFrameNm.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 238);
             this.lblFrameNm.ForeColor = SystemColors.HighlightText;
             this.lblFrameNm.Location = new Point(0, 0);
@@ -1122,7 +1123,7 @@ namespace DocAtlasControl {
             this.lblFrameNm.Text = "   ";
             this.lblFrameNm.TextAlign = ContentAlignment.MiddleCenter;
             // sbFrameN
-            this.sbFrameN.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.sbFrameN.Dock = DockStyle.Fill;
             this.sbFrameN.LargeChange = 1;
             this.sbFrameN.Location = new Point(157, 0);
             this.sbFrameN.Maximum = 5;
