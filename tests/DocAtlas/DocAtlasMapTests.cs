@@ -142,10 +142,16 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job02_LineDocuments() {
-            NewFromLines();
-            Assert.Equal(new[] { "Goal", "Serve", "Chip", "Code", "Garden" }, Titles());
-            Assert.Equal(new[] { "sport", "tech", "tennis" }, Cats());
+        public void Job02_LineDocuments_ParserChoicesChangeTheWords() {
+            string FNm = Put("one.txt", "D1 !sport !tech the the running runs run big data big data big data\n");
+            Answer(DialogResult.OK, Dlg => { SetBox(Dlg, "cbSwSetType", 0); SetBox(Dlg, "cbStemmerType", 0); SetBox(Dlg, "nudMxNGramLen", 2); SetBox(Dlg, "nudMnNGramFq", 3); });
+            Map.NewFromLnDoc(FNm);
+            Assert.Equal(new[] { "D1" }, Titles());
+            Assert.Equal(new[] { "sport", "tech" }, Cats());
+            Assert.Equal("0 0: running, big, data, big data\n", Legend(1, 1));
+            Answer(DialogResult.OK, Dlg => { SetBox(Dlg, "cbSwSetType", 1); SetBox(Dlg, "cbStemmerType", 1); SetBox(Dlg, "nudMxNGramLen", 1); });
+            Map.NewFromLnDoc(FNm);
+            Assert.Equal("0 0: big, data, the, running, runs\n", Legend(1, 1));
         }
 
         [Fact]
@@ -336,17 +342,6 @@ namespace DocAtlasTests {
             Assert.False(Ctl<GroupBox>("gbMapProperties").Visible);
             Map.ShowControlPanel = false;
             Assert.True(Ctl<SplitContainer>("splitContainer1").Panel1Collapsed);
-        }
-
-        [Fact]
-        public void Fault_ParserChoicesChangeTheWords() {
-            string FNm = Put("one.txt", "D1 the the running runs run big data big data big data\n");
-            Answer(DialogResult.OK, Dlg => { SetBox(Dlg, "cbSwSetType", 0); SetBox(Dlg, "cbStemmerType", 0); SetBox(Dlg, "nudMxNGramLen", 2); SetBox(Dlg, "nudMnNGramFq", 3); });
-            Map.NewFromLnDoc(FNm);
-            Assert.Equal("0 0: running, big, data, big data\n", Legend(1, 1));
-            Answer(DialogResult.OK, Dlg => { SetBox(Dlg, "cbSwSetType", 1); SetBox(Dlg, "cbStemmerType", 1); SetBox(Dlg, "nudMxNGramLen", 1); });
-            Map.NewFromLnDoc(FNm);
-            Assert.Equal("0 0: big, data, the, running, runs\n", Legend(1, 1));
         }
 
         [Fact]

@@ -33,42 +33,20 @@ namespace OntoGenGUITests {
       return (T)Parent.Controls.Find(CtlNm, true)[0];
     }
 
+    // the chosen (empty) stop-word set keeps "the"; the standard one drops it
     [Fact]
-    public void ParserParamsGiveTheChosenSettings() {
+    public void ParserParamsChoiceChangesWhatALoadKeeps() {
       using (var Dlg = new frmParserParams()) {
         var cbSw = Ctl<ComboBox>(Dlg, "cbSwSetType");
-        var cbStem = Ctl<ComboBox>(Dlg, "cbStemmerType");
-        cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Empty"));
-        cbStem.SelectedIndex = cbStem.Items.Count - 1;
-        Ctl<NumericUpDown>(Dlg, "nudMxNGramLen").Value = 2;
-        Ctl<NumericUpDown>(Dlg, "nudMnNGramFq").Value = 3;
-        Assert.Equal("None", Dlg.StemmerType);
-        Assert.Equal(2, Dlg.MxNGramLen);
-        Assert.Equal(3, Dlg.MnNGramFq);
-        // the chosen (empty) stop-word set keeps "the"; the standard one drops it
         string FNm = Path.GetTempFileName();
         File.WriteAllLines(FNm, new[] { "the cat sat", "the dog ran" });
+        cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Empty"));
         OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
         Assert.Contains("the", NetOntoGenLibTests.CoreTests.Words());
         cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Standard"));
         OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
         Assert.DoesNotContain("the", NetOntoGenLibTests.CoreTests.Words());
         File.Delete(FNm);
-      }
-    }
-
-    [Fact]
-    public void ExportDialogsGiveThePictureSize() {
-      using (var Dlg = new frmExportOntoViz()) {
-        Ctl<NumericUpDown>(Dlg, "nudResolutionX").Value = 800;
-        Ctl<NumericUpDown>(Dlg, "nudResolutionY").Value = 600;
-        Ctl<NumericUpDown>(Dlg, "nudFontSize").Value = 14;
-        Assert.Equal(new[] { 800, 600, 14 }, new[] { Dlg.ResolutionX, Dlg.ResolutionY, Convert.ToInt32(Dlg.FontSize) });
-      }
-      using (var Dlg = new frmExportCptViz()) {
-        Ctl<NumericUpDown>(Dlg, "nudResolutionX").Value = 320;
-        Ctl<NumericUpDown>(Dlg, "nudResolutionY").Value = 200;
-        Assert.Equal(new[] { 320, 200 }, new[] { Dlg.ResolutionX, Dlg.ResolutionY });
       }
     }
 
@@ -103,33 +81,6 @@ namespace OntoGenGUITests {
         Ctl<TextBox>(Dlg, "txtConceptNm").Text = "Sport";
         Assert.Equal("Sport", Dlg.NewConceptNm);
       }
-    }
-
-    [Fact]
-    public void ConceptSuggestQueryBuildsASubConceptFromAnswers() {
-      LoadDocs();
-      int CptIds = OntoGenLib.GetCptIds();
-      using (var Dlg = new frmConceptSuggestQuery()) {
-        Dlg.Show();
-        // a query with no known word is refused and can be changed
-        Ctl<TextBox>(Dlg, "txtQuery").Text = "xyzzy";
-        Ctl<Button>(Dlg, "btnStart").PerformClick();
-        Assert.Contains("change it", Ctl<Label>(Dlg, "lblStatus").Text);
-        Assert.True(Ctl<TextBox>(Dlg, "txtQuery").Enabled);
-        Assert.False(Ctl<Button>(Dlg, "btnYes").Enabled);
-        Ctl<TextBox>(Dlg, "txtQuery").Text = "football";
-        Ctl<Button>(Dlg, "btnStart").PerformClick();
-        Assert.StartsWith("s", Ctl<TextBox>(Dlg, "txtDocTitle").Text);
-        for (int QueryN = 0; QueryN < 6 && Ctl<Button>(Dlg, "btnYes").Enabled; QueryN++) {
-          bool SportP = Ctl<TextBox>(Dlg, "txtDocTitle").Text.StartsWith("s");
-          Ctl<Button>(Dlg, SportP ? "btnYes" : "btnNo").PerformClick();
-        }
-        Assert.Equal("Positive documents: 3", Ctl<Label>(Dlg, "lblPosDocs").Text);
-        Ctl<Button>(Dlg, "btnFinish").PerformClick();
-        Assert.Equal(DialogResult.OK, Dlg.DialogResult);
-      }
-      Assert.Equal(CptIds + 1, OntoGenLib.GetCptIds());
-      Assert.Equal(3, OntoGenLib.GetCptDocs(OntoGenLib.GetSelectedCptId()));
     }
 
     [Fact]

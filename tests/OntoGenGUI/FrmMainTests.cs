@@ -11,8 +11,10 @@ using OntoGenGUI;
 using Xunit;
 
 namespace OntoGenGUITests {
-  // issue 5's jobs, each driven through frmMain's menus, buttons and handlers; the modal dialogs
-  // they open are answered from a timer on the UI thread, as a user would answer them
+  // frmMain's jobs (new, save, load and include an ontology, exports, the concept tree and graph, the
+  // details, sub-concepts, documents, visualization and relations panels, the hidden entries), each
+  // driven through its menus, buttons and handlers; the modal dialogs they open are answered from
+  // a timer on the UI thread, as a user would answer them
   public class FrmMainTests : IDisposable {
     readonly string Dir = Path.Combine(Path.GetTempPath(), "ogmain-" + Guid.NewGuid().ToString("N"));
     readonly frmMain Frm;
@@ -28,7 +30,7 @@ namespace OntoGenGUITests {
         write("docs/music/m" + DocN + ".txt", Music[DocN]);
       }
       write("extra/e0.txt", "football concert");
-      write("extra/e1.txt", "goal song");
+      write("extra/e1.html", "<html><body><b>goal</b> &amp; song</body></html>");
       write("lines.txt", string.Join("\n", Sport.Concat(Music)));
       write("named.txt", string.Join("\n", Sport.Select((s, n) => "s" + n + " !sport " + s)
         .Concat(Music.Select((s, n) => "m" + n + " !music " + s))));
@@ -106,10 +108,11 @@ namespace OntoGenGUITests {
       };
     }
 
-    // folder "docs" (recursive, so sport/music are categories), parser defaults, no label tuning
-    void loadFolder() {
+    // folder "docs" (recursive, so sport/music are categories), parser defaults unless Parser
+    // answers the parser dialog, no label tuning
+    void loadFolder(Action<Form> Parser = null) {
       F<FolderBrowserDialog>("dgFolder").SelectedPath = path("docs");
-      Answer(Btn("OK"), Btn("Yes"), Btn("OK"), Btn("No"));
+      Answer(Btn("OK"), Btn("Yes"), Parser ?? Btn("OK"), Btn("No"));
       Click("mnuLoadFolder");
     }
     List<string> treeNames() {
@@ -171,9 +174,11 @@ namespace OntoGenGUITests {
       foreach (string Nm in new[] { "mnuIncludeData", "mnuSaveOntology", "mnuSaveOntologyDiglib",
         "mnuExportOntology", "mnuToolsVocabulary" }) Assert.True(F<ToolStripMenuItem>(Nm).Enabled);
       Assert.True(nonWhite(F<PictureBox>("pbCanvas")) > 0);
+      // unnamed line documents are named by their line
       Answer(File_(path("lines.txt")), Btn("OK"));
       Click("mnuLnDoc");
-      Assert.Equal(8, OntoGenLib.GetCptDocs(0));
+      Assert.Equal(Enumerable.Range(1, 8).Select(n => "Doc " + n),
+        Enumerable.Range(0, OntoGenLib.GetCptDocs(0)).Select(OntoGenLib.GetDocNm));
       Answer(File_(path("named.txt")), Btn("OK"));
       Click("mnuNmLoadLnDoc");
       OntoGenLib.SelectCpt(0);
@@ -182,8 +187,14 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job2_SaveAndLoadOntologyWithItsBow() {
-      loadFolder();
+    public void Job2_SaveAndLoadOntologyWithItsBowAndParserSettings() {
+      // no stop words, the Porter stemmer, 2-grams of any frequency
+      loadFolder(Dlg => {
+        all(Dlg).OfType<ComboBox>().Single(c => c.Name == "cbSwSetType").SelectedIndex = 1;
+        all(Dlg).OfType<NumericUpDown>().Single(n => n.Name == "nudMxNGramLen").Value = 2;
+        all(Dlg).OfType<NumericUpDown>().Single(n => n.Name == "nudMnNGramFq").Value = 1;
+        Btn("OK")(Dlg);
+      });
       addTwoSubCpts();
       Answer(File_(path("onto.rdf")));
       Click("mnuSaveOntology");
@@ -197,13 +208,22 @@ namespace OntoGenGUITests {
       Answer(File_(path("onto.rdf")));
       Click("loadOntologyToolStripMenuItem");
       Assert.Equal(NmV, treeNames());
-      // with no .bow beside the RDF file, the user is asked for it
-      File.Move(path("onto.rdf.bow"), path("other.bow"));
+      // the digital-library form, with no .bow beside it: the user is asked for it
+      File.Move(path("dl.rdf.bow"), path("other.bow"));
       Answer(File_(path("lines.txt")), Btn("OK"));
       Click("mnuLnDoc");
-      Answer(File_(path("onto.rdf")), File_(path("other.bow")));
+      Answer(File_(path("dl.rdf")), File_(path("other.bow")));
       Click("loadOntologyToolStripMenuItem");
       Assert.Equal(NmV, treeNames());
+      // an included document is parsed as the first load was: "the" kept, stemmed, a known 2-gram
+      write("incl.txt", "x1 the football matches");
+      Answer(File_(path("incl.txt")));
+      Click("mnuIncludeLnDoc");
+      Click("btnConceptDocs");
+      foreach (ListViewItem Item in F<ListView>("lvConceptDocs").Items) Item.Selected = (Item.Text == "x1");
+      F<Button>("btnConceptDocsKeyWdRefresh").PerformClick();
+      Assert.Equal(new[] { "footbal", "footbal match", "match", "the" },
+        F<TextBox>("txtConcepDocsKeywords").Text.Split(new[] { ", " }, StringSplitOptions.None).OrderBy(w => w));
     }
 
     [Fact]
@@ -236,10 +256,13 @@ namespace OntoGenGUITests {
     [Fact]
     public void Job4_IncludeFolderAndNamedLineDocuments() {
       loadFolder();
+      // a .txt and an .html file (its tags and entities dropped) of words the collection has
+      int Words = OntoGenLib.GetWords();
       F<FolderBrowserDialog>("dgFolder").SelectedPath = path("extra");
       Answer(Btn("OK"), Btn("No"));
       Click("mnuIncludeFolder");
       Assert.Equal(10, OntoGenLib.GetCptDocs(0));
+      Assert.Equal(Words, OntoGenLib.GetWords());
       Answer(File_(path("more.txt")));
       Click("mnuIncludeLnDoc");
       Assert.Equal(12, OntoGenLib.GetCptDocs(0));
@@ -263,14 +286,16 @@ namespace OntoGenGUITests {
       Answer(Btn("No"));
       Click("btnAllConceptsDelete");
       Assert.Equal(new[] { GrandChild }, subCpts(0));
-      // a click on the graph selects the concept whose box is under the pointer
+      // a click on the graph selects the concept whose box is under the pointer (the root's at the
+      // top middle); a click on empty canvas keeps the selection
       PictureBox Canvas = F<PictureBox>("pbCanvas");
       int Before = nonWhite(Canvas);
-      int ClickCptId = OntoGenLib.GetVrtxId(Canvas.Width / 2, 20);
       select(GrandChild);
+      Call("pbCanvas_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+      Assert.Equal(GrandChild, OntoGenLib.GetSelectedCptId());
       Call("pbCanvas_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, Canvas.Width / 2, 20, 0));
-      Assert.Equal(ClickCptId, OntoGenLib.GetSelectedCptId());
-      Assert.Equal(ClickCptId, ((ConceptTreeNode)F<TreeView>("tvAllConcepts").SelectedNode).CptId);
+      Assert.Equal(0, OntoGenLib.GetSelectedCptId());
+      Assert.Equal(0, ((ConceptTreeNode)F<TreeView>("tvAllConcepts").SelectedNode).CptId);
       F<ToolStripTextBox>("txtGraphFontSize").Text = "20";
       Call("txtGraphFontSize_KeyUp", new KeyEventArgs(Keys.D0));
       Assert.NotEqual(Before, nonWhite(Canvas));
@@ -289,6 +314,23 @@ namespace OntoGenGUITests {
       Assert.True(double.Parse(F<TextBox>("txtConceptCompactness").Text) > 0);
       F<Button>("btnCalcConceptSvmKeyWd").PerformClick();
       Assert.NotEqual("", F<TextBox>("txtConceptSvmKeyWd").Text);
+      Call("btnConceptDetailsCalcClarity_Click");
+      Assert.Equal("1.000", F<TextBox>("txtConceptClarity").Text);
+      // after Documents > Apply keeps fewer of its documents, the clarity and the SVM key words come
+      // from the documents it has then
+      Action<int> Keep = Docs => {
+        Click("btnConceptDocs");
+        foreach (ListViewItem Doc in F<ListView>("lvConceptDocs").CheckedItems.Cast<ListViewItem>().Skip(Docs).ToList()) Doc.Checked = false;
+        Click("btnConceptDocsApply");
+        Click("btnConceptDetails");
+      };
+      Keep(2);
+      Call("btnConceptDetailsCalcClarity_Click");
+      Assert.Equal("1.000", F<TextBox>("txtConceptClarity").Text);
+      Keep(1);
+      F<Button>("btnCalcConceptSvmKeyWd").PerformClick();
+      Func<string, IEnumerable<string>> WordV = Nm => F<TextBox>(Nm).Text.Split(new[] { ", " }, StringSplitOptions.None).OrderBy(w => w);
+      Assert.Equal(WordV("txtConceptKeyWd"), WordV("txtConceptSvmKeyWd"));
       F<TextBox>("txtConceptName").Text = "Sub one";
       F<Button>("btnChangeConceptName").PerformClick();
       Assert.Equal("Sub one", OntoGenLib.GetCptNm(SubCptId));
@@ -311,7 +353,9 @@ namespace OntoGenGUITests {
       Sugs.Items[0].Checked = true;
       Click("btnConceptSuggestAdd");
       int Added = subCpts(0).Single();
+      // the other suggestions were made for the root: selecting another concept drops them
       select(Added);
+      Assert.Empty(Sugs.Items);
       Click("btnConceptSubconcepts");
       F<NumericUpDown>("nudConceptSuggestSize").Value = 2;
       F<RadioButton>("rbConceptUseAllDocs").Checked = true;
@@ -320,21 +364,34 @@ namespace OntoGenGUITests {
       Click("btnConceptSuggestBreak");
       Assert.Equal(2, subCpts(0).Count);
       Assert.DoesNotContain(Added, subCpts(0));
-      // prune keeps in the concept only the documents of the checked suggestion
+      // prune keeps in the concept only the documents of the checked suggestion; the other
+      // suggestions lose the pruned documents, and those left empty go
       select(0);
       Click("btnConceptSuggest");
+      Assert.Equal(2, Sugs.Items.Count);
       Sugs.Items[0].Checked = true;
       int Kept = int.Parse(Sugs.Items[0].SubItems[1].Text);
       Click("btnConceptSuggestPrune");
       Assert.Equal(Kept, OntoGenLib.GetCptDocs(0));
-      // a query: one positive and one negative answer, then Finish adds the sub-concept
+      Assert.Equal(new[] { Kept + " 100" }, Sugs.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
+      // a query: one with no known word is refused; then one positive and one negative answer, and
+      // Finish adds the sub-concept under the root, which stays selected
+      string Refused = null;
       Answer(Dlg => {
-        all(Dlg).OfType<TextBox>().First(t => t.Name == "txtQuery").Text = "football";
+        TextBox Query = all(Dlg).OfType<TextBox>().First(t => t.Name == "txtQuery");
+        Query.Text = "xyzzy";
+        Btn("Start")(Dlg);
+        Refused = all(Dlg).OfType<Label>().First(l => l.Name == "lblStatus").Text;
+        Query.Text = "football";
         Btn("Start")(Dlg); Btn("Yes")(Dlg); Btn("No")(Dlg); Btn("Finish")(Dlg);
       });
-      int Subs = subCpts(0).Count;
+      List<int> SubCptIdV = subCpts(0);
       Click("btnConceptSuggestQuery");
-      Assert.Equal(Subs + 1, subCpts(0).Count);
+      Assert.Contains("change it", Refused);
+      int Queried = subCpts(0).Except(SubCptIdV).Single();
+      Assert.True(OntoGenLib.GetCptDocs(Queried) > 0);
+      Assert.Equal(0, OntoGenLib.GetSelectedCptId());
+      Assert.Equal(0, ((ConceptTreeNode)F<TreeView>("tvAllConcepts").SelectedNode).CptId);
     }
 
     [Fact]
@@ -424,6 +481,14 @@ namespace OntoGenGUITests {
       ListView Rlts = F<ListView>("lvConceptRelationList");
       Assert.Equal(OntoGenLib.GetCptNm(SubCptIdV[1]), Rlts.Items.Cast<ListViewItem>().Single().Text);
       Assert.Equal(1, OntoGenLib.GetOutRlts() + OntoGenLib.GetUndirRlts());
+      // deleting the second concept, with Yes, joins the first directly to the second's neighbour
+      select(SubCptIdV[1]);
+      Answer(Dlg => { all(Dlg).OfType<ListBox>().First().SelectedItem = OntoGenLib.GetCptNm(0); Btn("OK")(Dlg); });
+      Click("btnConceptRelationAdd");
+      Answer(Btn("Yes"));
+      Click("btnAllConceptsDelete");
+      select(SubCptIdV[0]);
+      Assert.Equal(OntoGenLib.GetCptNm(0), Rlts.Items.Cast<ListViewItem>().Single().Text);
       Rlts.Items[0].Selected = true;
       Click("btnConceptRelationDelete");
       Assert.Empty(Rlts.Items);
@@ -433,24 +498,29 @@ namespace OntoGenGUITests {
     [Fact]
     public void Job11_HiddenAndSecondaryEntries() {
       loadFolder();
-      Answer(File_(path("onto.rdf")));
-      Click("mnuSaveOntology");
-      Answer(File_(path("onto.rdf.bow")), Btn("No"));
+      // a .bow of other documents than the folder's, with categories
+      write("other.bow", "b1\tsport\tfootball goal\tfootbal:1 goal:1\nb2\tmusic\tsong band\tsong:1 band:1\n" +
+        "b3\tmusic\tguitar song\tguitar:1 song:1\n");
+      Answer(File_(path("other.bow")), Btn("No"));
       Call("mnuLoadBow_Click");
-      Assert.Equal(8, OntoGenLib.GetCptDocs(0));
-      File.WriteAllLines(path("w.boww"), Enumerable.Repeat("football:1", 8));
-      Answer(File_(path("onto.rdf.bow")), File_(path("w.boww")));
+      Assert.Equal(new[] { "b1", "b2", "b3" }, Enumerable.Range(0, OntoGenLib.GetCptDocs(0)).Select(OntoGenLib.GetDocNm));
+      // the .boww's words replace the documents' vectors, so they become the root's key words
+      File.WriteAllLines(path("w.boww"), Enumerable.Repeat("zebra:1 lion:0.5", 3));
+      Answer(File_(path("other.bow")), File_(path("w.boww")));
       Call("mnuLoadBowWgt_Click");
-      Assert.Equal(8, OntoGenLib.GetCptDocs(0));
       Click("btnConceptDetails");
-      Answer(Btn("OK"));
+      Assert.Equal("zebra, lion", F<TextBox>("txtConceptKeyWd").Text);
+      // the picked suggestion, other than the old name, becomes the concept's name
+      string OldNm = OntoGenLib.GetCptNm(0), Picked = null;
+      Answer(Dlg => {
+        ListViewItem Item = all(Dlg).OfType<ListView>().Single().Items.Cast<ListViewItem>().First(i => i.Text != OldNm);
+        Item.Selected = true;
+        Picked = Item.Text;
+        Btn("OK")(Dlg);
+      });
       Call("btnSuggestConceptName_Click");
-      Assert.Equal(OntoGenLib.GetCptNm(0), F<TextBox>("txtConceptName").Text);
-      int SubCptId = addTwoSubCpts()[0];
-      select(SubCptId);
-      Click("btnConceptDetails");
-      Call("btnConceptDetailsCalcClarity_Click");
-      Assert.True(double.Parse(F<TextBox>("txtConceptClarity").Text) > 0);
+      Assert.Equal(Picked, OntoGenLib.GetCptNm(0));
+      Assert.Equal(new[] { Picked }, treeNames());
       int Words = -1;
       Answer(Dlg => { Words = all(Dlg).OfType<ListBox>().Single().Items.Count; Dlg.Close(); });
       Call("mnuToolsVocabulary_Click");
