@@ -54,6 +54,9 @@ static std::string CutKeyWdStr(const std::string& Str, int Words) {
   for (int WordN = 0; WordN < Words && EndN != std::string::npos; WordN++) { EndN = Str.find(", ", EndN ? EndN + 2 : 0); }
   return Words <= 0 ? "" : Str.substr(0, EndN);
 }
+static void KeepOnly(std::set<int>& DIdSet, const std::set<int>& KeepDIdSet) {
+  for (auto It = DIdSet.begin(); It != DIdSet.end(); ) { It = KeepDIdSet.count(*It) ? std::next(It) : DIdSet.erase(It); }
+}
 static std::vector<int> GetIntV(int IntVId) { return Ses.IntVH.count(IntVId) ? Ses.IntVH[IntVId] : std::vector<int>(); }
 
 // concept queries and details
@@ -136,10 +139,7 @@ OG_EXPORT void SetCptDIdV(int CptId, int CptDIdVId, int PropagateP) {
   TCpt* Cpt = TreeCpt(CptId); if (!Cpt) { return; }
   std::vector<int> DIdV = GetIntV(CptDIdVId); Cpt->DIdSet = std::set<int>(DIdV.begin(), DIdV.end());
   if (!PropagateP) { return; }
-  for (int SubCptId : GetSubTree(CptId)) {
-    auto& DIdSet = Ses.CptH[SubCptId].DIdSet;
-    for (auto It = DIdSet.begin(); It != DIdSet.end(); ) { It = Cpt->DIdSet.count(*It) ? std::next(It) : DIdSet.erase(It); }
-  }
+  for (int SubCptId : GetSubTree(CptId)) { KeepOnly(Ses.CptH[SubCptId].DIdSet, Cpt->DIdSet); }
 }
 OG_EXPORT void DelDIdFromCpt(int CptId, int DId) { if (TCpt* Cpt = TreeCpt(CptId)) { Cpt->DIdSet.erase(DId); } }
 
@@ -308,13 +308,8 @@ OG_EXPORT void PruneConcepts(int FatherCptId, int CptIdVId) {
   if (!TreeCpt(FatherCptId)) { return; }
   std::set<int> KeepDIdSet;
   for (int CptId : GetIntV(CptIdVId)) { if (TCpt* Cpt = GetCpt(CptId)) { KeepDIdSet.insert(Cpt->DIdSet.begin(), Cpt->DIdSet.end()); } }
-  for (int CptId : GetSubTree(FatherCptId)) {
-    auto& DIdSet = Ses.CptH[CptId].DIdSet;
-    for (auto It = DIdSet.begin(); It != DIdSet.end(); ) { It = KeepDIdSet.count(*It) ? std::next(It) : DIdSet.erase(It); }
-  }
-  for (auto& Sug : Ses.SugCptV) {
-    for (auto It = Sug.DIdSet.begin(); It != Sug.DIdSet.end(); ) { It = KeepDIdSet.count(*It) ? std::next(It) : Sug.DIdSet.erase(It); }
-  }
+  for (int CptId : GetSubTree(FatherCptId)) { KeepOnly(Ses.CptH[CptId].DIdSet, KeepDIdSet); }
+  for (auto& Sug : Ses.SugCptV) { KeepOnly(Sug.DIdSet, KeepDIdSet); }
   Ses.SugCptV.erase(std::remove_if(Ses.SugCptV.begin(), Ses.SugCptV.end(), [](const TCpt& Sug) { return Sug.DIdSet.empty(); }), Ses.SugCptV.end());
   RefreshContext();
 }
