@@ -100,6 +100,10 @@ namespace OntoGenGUITests {
     static Action<Form> Btn(string Text) {
       return Dlg => all(Dlg).OfType<Button>().First(b => b.Text == Text).PerformClick();
     }
+    // picks the concept in the concept-selection dialog and presses OK
+    static Action<Form> Pick(int CptId) {
+      return Dlg => { all(Dlg).OfType<ListBox>().First().SelectedItem = OntoGenLib.GetCptNm(CptId); Btn("OK")(Dlg); };
+    }
     // types the file name into the file dialog and presses Open or Save
     static Action<Form> File_(string FNm) {
       return Dlg => {
@@ -129,18 +133,12 @@ namespace OntoGenGUITests {
       OntoGenLib.DelIntV(CptIdV);
       return SubCptIdV;
     }
+    // the node is found with frmMain's own tree search
     void select(int CptId) {
       TreeView Tree = F<TreeView>("tvAllConcepts");
-      Tree.SelectedNode = findNode(Tree.Nodes, CptId);
+      Tree.SelectedNode = (TreeNode)typeof(frmMain).GetMethod("findConceptTreeNode", BindingFlags.NonPublic | BindingFlags.Instance)
+        .Invoke(Frm, new object[] { Tree.Nodes, CptId });
       Application.DoEvents();
-    }
-    static TreeNode findNode(TreeNodeCollection Nodes, int CptId) {
-      foreach (ConceptTreeNode Node in Nodes) {
-        if (Node.CptId == CptId) return Node;
-        TreeNode SubNode = findNode(Node.Nodes, CptId);
-        if (SubNode != null) return SubNode;
-      }
-      return null;
     }
     // two k-means sub-concepts of the root, added from the Sub-concepts panel
     List<int> addTwoSubCpts() {
@@ -279,7 +277,7 @@ namespace OntoGenGUITests {
       int GrandChild = OntoGenLib.GetSelectedCptId();
       Assert.Equal(new[] { GrandChild }, subCpts(Child));
       Assert.Equal(3, treeNames().Count);
-      Answer(Dlg => { all(Dlg).OfType<ListBox>().First().SelectedItem = OntoGenLib.GetCptNm(0); Btn("OK")(Dlg); });
+      Answer(Pick(0));
       Click("btnAllConceptsMove");
       Assert.Equal(new[] { Child, GrandChild }, subCpts(0));
       select(Child);
@@ -476,14 +474,14 @@ namespace OntoGenGUITests {
       Call("btnConceptRelations_Click");
       ToolStripComboBox Types = F<ToolStripComboBox>("cbConceptRelationType");
       Assert.DoesNotContain(OntoGenLib.GetSubCptRltNm(), Types.Items.Cast<string>());
-      Answer(Dlg => { all(Dlg).OfType<ListBox>().First().SelectedItem = OntoGenLib.GetCptNm(SubCptIdV[1]); Btn("OK")(Dlg); });
+      Answer(Pick(SubCptIdV[1]));
       Click("btnConceptRelationAdd");
       ListView Rlts = F<ListView>("lvConceptRelationList");
       Assert.Equal(OntoGenLib.GetCptNm(SubCptIdV[1]), Rlts.Items.Cast<ListViewItem>().Single().Text);
       Assert.Equal(1, OntoGenLib.GetOutRlts() + OntoGenLib.GetUndirRlts());
       // deleting the second concept, with Yes, joins the first directly to the second's neighbour
       select(SubCptIdV[1]);
-      Answer(Dlg => { all(Dlg).OfType<ListBox>().First().SelectedItem = OntoGenLib.GetCptNm(0); Btn("OK")(Dlg); });
+      Answer(Pick(0));
       Click("btnConceptRelationAdd");
       Answer(Btn("Yes"));
       Click("btnAllConceptsDelete");
