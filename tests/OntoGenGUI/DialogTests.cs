@@ -33,16 +33,13 @@ namespace OntoGenGUITests {
       return (T)Parent.Controls.Find(CtlNm, true)[0];
     }
 
-    // the chosen (empty) stop-word set keeps "the"; the standard one drops it
+    // the standard stop-word set drops "the" (Job2 loads with the empty one, which keeps it)
     [Fact]
-    public void ParserParamsChoiceChangesWhatALoadKeeps() {
+    public void ParserParamsStandardStopWordSetDropsThe() {
       using (var Dlg = new frmParserParams()) {
         var cbSw = Ctl<ComboBox>(Dlg, "cbSwSetType");
         string FNm = Path.GetTempFileName();
         File.WriteAllLines(FNm, new[] { "the cat sat", "the dog ran" });
-        cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Empty"));
-        OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
-        Assert.Contains("the", NetOntoGenLibTests.CoreTests.Words());
         cbSw.SelectedIndex = cbSw.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("Standard"));
         OntoGenLib.LoadNmLineDoc(FNm, false, Dlg.GenSwSet(), Dlg.StemmerType, 1, 1);
         Assert.DoesNotContain("the", NetOntoGenLibTests.CoreTests.Words());

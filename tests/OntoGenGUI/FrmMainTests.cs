@@ -241,11 +241,16 @@ namespace OntoGenGUITests {
       Assert.Contains(OntoGenLib.GetCptNm(subCpts(0)[0]), File.ReadAllText(path("t.csv")));
       Assert.True(new FileInfo(path("i.owl")).Length > new FileInfo(path("c.owl")).Length);
       Assert.Contains("subconcept(", File.ReadAllText(path("p.pl")));
-      Answer(File_(path("onto.png")), Btn("OK"));
+      // the picture goes to a folder of its own and the next dialog opens in Dir: Mono's file
+      // dialog makes thumbnails of the pictures in the folder it shows, and closing it meanwhile
+      // can deadlock
+      Directory.CreateDirectory(path("pic"));
+      Answer(File_(path("pic/onto.png")), Btn("OK"));
       Click("mnuExportOntoViz");
-      using (var Bmp = new Bitmap(path("onto.png"))) Assert.True(Bmp.Width > 100);
+      using (var Bmp = new Bitmap(path("pic/onto.png"))) Assert.True(Bmp.Width > 100);
       Assert.False(F<ToolStripMenuItem>("mnuExportCptViz").Enabled);
       Click("btnConceptDocAtlas");
+      F<FileDialog>("dgFileSave").FileName = path("cpt.png");
       Answer(File_(path("cpt.png")), Btn("OK"));
       Click("mnuExportCptViz");
       using (var Bmp = new Bitmap(path("cpt.png"))) Assert.True(Bmp.Width > 100);
@@ -354,7 +359,14 @@ namespace OntoGenGUITests {
       // the other suggestions were made for the root: selecting another concept drops them
       select(Added);
       Assert.Empty(Sugs.Items);
-      Click("btnConceptSubconcepts");
+      // the Documents list, shown after a step, holds the documents of the concept then selected
+      ListView Docs = F<ListView>("lvConceptDocs");
+      Action DocsOfSelected = () => {
+        Click("btnConceptDocs");
+        Assert.Equal(OntoGenLib.GetCptDocs(OntoGenLib.GetSelectedCptId()), Docs.CheckedItems.Count);
+        Click("btnConceptSubconcepts");
+      };
+      DocsOfSelected();
       F<NumericUpDown>("nudConceptSuggestSize").Value = 2;
       F<RadioButton>("rbConceptUseAllDocs").Checked = true;
       Click("btnConceptSuggest");
@@ -362,15 +374,18 @@ namespace OntoGenGUITests {
       Click("btnConceptSuggestBreak");
       Assert.Equal(2, subCpts(0).Count);
       Assert.DoesNotContain(Added, subCpts(0));
+      DocsOfSelected();
       // prune keeps in the concept only the documents of the checked suggestion; the other
       // suggestions lose the pruned documents, and those left empty go
       select(0);
       Click("btnConceptSuggest");
       Assert.Equal(2, Sugs.Items.Count);
+      DocsOfSelected();
       Sugs.Items[0].Checked = true;
       int Kept = int.Parse(Sugs.Items[0].SubItems[1].Text);
       Click("btnConceptSuggestPrune");
       Assert.Equal(Kept, OntoGenLib.GetCptDocs(0));
+      DocsOfSelected();
       Assert.Equal(new[] { Kept + " 100" }, Sugs.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
       // a query: one with no known word is refused; then one positive and one negative answer, and
       // Finish adds the sub-concept under the root, which stays selected
@@ -558,9 +573,12 @@ namespace OntoGenGUITests {
     [Fact]
     public void RootIsNeverMovedAndABadFontSizeStillDraws() {
       loadFolder();
+      // the move dialog is not even opened for the root
+      bool Asked = false;
+      Answer(Dlg => { Asked = true; Btn("Cancel")(Dlg); });
       select(0);
       Click("btnAllConceptsMove");
-      Assert.Empty(subCpts(0));
+      Assert.False(Asked);
       F<ToolStripTextBox>("txtGraphFontSize").Text = "x";
       Call("txtGraphFontSize_KeyUp", new KeyEventArgs(Keys.X));
       Assert.True(nonWhite(F<PictureBox>("pbCanvas")) > 0);
