@@ -41,9 +41,12 @@ namespace DocAtlasControl {
         private bool ShowFramesP;
         /// <summary>
         /// With a map loaded, the categories group appears only if the map has at least one
-        /// category. With no map it follows the flag alone.
+        /// category. With no map it follows the flag alone. The frame bar of a loaded map follows
+        /// ShowFrames and, as in ResetFrames, shows only for more than one frame.
         /// </summary>
         private void AdjustShow() {
+            if (VizMapId != -1)
+                splitContainer2.Panel2Collapsed = !ShowFrames || (DocAtlasLib.GetFrames(VizMapId) <= 1);
             if (ShowControlPanel && (VizMapId != -1)) {
                 splitContainer1.Panel1Collapsed = false;
                 gbMapProperties.Visible = ShowMapProperties;
@@ -244,12 +247,12 @@ namespace DocAtlasControl {
         /// Maximum is set before Value because a scroll bar rejects a Value outside
         /// Minimum..Maximum. Setting Value raises sbFrameN_ValueChanged, which calls back into this
         /// method. The second pass finds Value unchanged, so no further event fires. The frame bar
-        /// stays collapsed for a map with one frame or none.
+        /// stays collapsed for a map with one frame or none, and while ShowFrames is off.
         /// </summary>
         private void ResetFrames() {
             // Panel2 holds the frame name and scroll bar, so collapsing it hides the frame
             // controls.
-            splitContainer2.Panel2Collapsed = (DocAtlasLib.GetFrames(VizMapId) <= 1);
+            splitContainer2.Panel2Collapsed = !ShowFrames || (DocAtlasLib.GetFrames(VizMapId) <= 1);
             sbFrameN.Maximum = DocAtlasLib.GetFrames(VizMapId) - 1;
             sbFrameN.Value = DocAtlasLib.GetFrameN(VizMapId);
             lblFrameNm.Text = DocAtlasLib.GetFrameNm(VizMapId, sbFrameN.Value);
@@ -284,6 +287,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromLnDoc(string NmLineDocFNm) {
             frmParserParams dlg = new frmParserParams();
@@ -293,6 +297,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromXmlStaticDoc(string XmlFNm) {
             frmParserParams dlg = new frmParserParams();
@@ -302,6 +307,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromXmlDynamicDoc(string XmlFNm) {
             frmParserParams dlg = new frmParserParams();
@@ -311,6 +317,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromXmlStaticAuthor(string XmlFNm) {
             frmParserParams dlg = new frmParserParams();
@@ -320,6 +327,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromXmlDynamicAuthor(string XmlFNm) {
             frmParserParams dlg = new frmParserParams();
@@ -329,6 +337,7 @@ namespace DocAtlasControl {
                     dlg.MxNGramLen, dlg.MnNGramFq);
                 ResetVizMap();
             }
+            dlg.Dispose();
         }
         public void NewFromBowId(int BowDocBsId) {
             VizMapId = DocAtlasLib.NewFromBowId(BowDocBsId);

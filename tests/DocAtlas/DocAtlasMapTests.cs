@@ -165,6 +165,7 @@ namespace DocAtlasTests {
             NewFromXml(Map.NewFromXmlDynamicAuthor);
             Assert.Equal(5, Titles().Count);
             Assert.Equal(3, DocAtlasLib.GetFrames(MapId()));
+            Map.ShowFrames = true;
             NewFromXml(Map.NewFromXmlDynamicDoc);
             Assert.False(Ctl<SplitContainer>("splitContainer2").Panel2Collapsed);
             Assert.Equal("2019-12-01", Ctl<Label>("lblFrameNm").Text);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -232,12 +233,18 @@ namespace OntoGenGUITests {
       var Jobs = new[] { Tuple.Create("mnuExportCsv", "m.csv"), Tuple.Create("mnuExportTaxonomy", "t.csv"),
         Tuple.Create("mnuExportCptDocs", "d.csv"), Tuple.Create("mnuExportOwlCpt", "c.owl"),
         Tuple.Create("mnuExportOWLCptInst", "i.owl"), Tuple.Create("mnuExportProlog", "p.pl") };
-      foreach (var Job in Jobs) {
-        Answer(File_(path(Job.Item2)));
-        Click(Job.Item1);
-      }
+      // under a decimal-comma locale the similarity still takes one column
+      CultureInfo Culture = CultureInfo.CurrentCulture;
+      CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+      try {
+        foreach (var Job in Jobs) {
+          Answer(File_(path(Job.Item2)));
+          Click(Job.Item1);
+        }
+      } finally { CultureInfo.CurrentCulture = Culture; }
       Assert.Equal(9, File.ReadAllLines(path("m.csv")).Length);
       Assert.Equal(9, File.ReadAllLines(path("d.csv")).Length);
+      Assert.All(File.ReadAllLines(path("d.csv")).Skip(1), Row => Assert.DoesNotContain(",", Row.Substring(Row.LastIndexOf('"') + 2)));
       Assert.Contains(OntoGenLib.GetCptNm(subCpts(0)[0]), File.ReadAllText(path("t.csv")));
       Assert.True(new FileInfo(path("i.owl")).Length > new FileInfo(path("c.owl")).Length);
       Assert.Contains("subconcept(", File.ReadAllText(path("p.pl")));
@@ -454,6 +461,15 @@ namespace OntoGenGUITests {
       Click("mnuRemoveFromSubCpt");
       Assert.False(OntoGenLib.IsDocInconsist(DId));
       Assert.Equal(0, OntoGenLib.GetCptDocs(NewCptId));
+      // a window too low for the graph's 150 pixels leaves the list its minimum, and the graph
+      // gets its 150 back once the window is high again
+      SplitContainer SimGraphSplit = F<SplitContainer>("scDocsSimGraph");
+      Size FrmSize = Frm.Size;
+      Frm.Size = new Size(FrmSize.Width, 150);
+      Application.DoEvents();
+      Frm.Size = FrmSize;
+      Application.DoEvents();
+      Assert.Equal(150, SimGraphSplit.Height - SimGraphSplit.SplitterDistance);
     }
 
     [Fact]
