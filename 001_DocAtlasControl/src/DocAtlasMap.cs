@@ -41,12 +41,11 @@ namespace DocAtlasControl {
         private bool ShowFramesP;
         /// <summary>
         /// With a map loaded, the categories group appears only if the map has at least one
-        /// category. With no map it follows the flag alone. The frame bar of a loaded map follows
-        /// ShowFrames and, as in ResetFrames, shows only for more than one frame.
+        /// category. With no map it follows the flag alone. The frame bar of a loaded map is set by
+        /// ResetFrames, which reads ShowFrames.
         /// </summary>
         private void AdjustShow() {
-            if (VizMapId != -1)
-                splitContainer2.Panel2Collapsed = !ShowFrames || (DocAtlasLib.GetFrames(VizMapId) <= 1);
+            if (VizMapId != -1) ResetFrames();
             if (ShowControlPanel && (VizMapId != -1)) {
                 splitContainer1.Panel1Collapsed = false;
                 gbMapProperties.Visible = ShowMapProperties;
