@@ -1441,7 +1441,7 @@ namespace OntoGenGUI
             this.lvConceptDocs.View = System.Windows.Forms.View.Details;
             this.lvConceptDocs.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.lvConceptDocs_ItemChecked);
             this.lvConceptDocs.SelectedIndexChanged += new System.EventHandler(this.lvConceptDocs_SelectedIndexChanged);
-            this.lvConceptDocs.SizeChanged += new System.EventHandler(this.listView1_SizeChanged);
+            this.lvConceptDocs.SizeChanged += new System.EventHandler(this.lvConceptDocs_SizeChanged);
             this.lvConceptDocs.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvConceptDocs_MouseClick);
             // 
             // chDocument

@@ -237,8 +237,7 @@ namespace DocAtlasControl {
             cbCategory.Items.Clear();
             for (int CatN = 0; CatN < DocAtlasLib.GetCats(VizMapId); CatN++) {
                 string CatNm = DocAtlasLib.GetCatNm(VizMapId, CatN);
-                System.Object o = CatNm;
-                cbCategory.Items.Add(o);
+                cbCategory.Items.Add(CatNm);
             }
             if (cbCategory.Items.Count > 0) cbCategory.SelectedIndex = 0;
         }
@@ -385,40 +384,40 @@ namespace DocAtlasControl {
         /// <summary>
         /// With no categories the index passed is -1. Nothing is written while no map is loaded.
         /// </summary>
-        public void SaveToBmp(string BmpFNm, int Width, int Height, int LegendGridWidth, int LegendGrindHeight) {
+        public void SaveToBmp(string BmpFNm, int Width, int Height, int LegendGridWidth, int LegendGridHeight) {
             if (VizMapId != -1) {
                 int SelCat = -1;
                 if (cbCategory.Items.Count > 0) SelCat = cbCategory.SelectedIndex;
                 DocAtlasLib.SaveBmp(VizMapId, BmpFNm, Width, Height,
                     ShowPointNm, PointFontSize, PointNmFontScale, PointWgtThreshold,
                     SelCat, true, ShowKeyWdNm, KeyWdFontSize, ShowMgGlass, 
-                    LegendGridWidth, LegendGrindHeight);
+                    LegendGridWidth, LegendGridHeight);
             }
         }
 
-        public void SaveToJpg(string JpgFNm, int Width, int Height, int LegendGridWidth, int LegendGrindHeight) {
+        public void SaveToJpg(string JpgFNm, int Width, int Height, int LegendGridWidth, int LegendGridHeight) {
             if (VizMapId != -1) {
                 int SelCat = -1;
                 if (cbCategory.Items.Count > 0) SelCat = cbCategory.SelectedIndex;
                 DocAtlasLib.SaveJpg(VizMapId, JpgFNm, Width, Height,
                     ShowPointNm, PointFontSize, PointNmFontScale, PointWgtThreshold,
-                    SelCat, true, ShowKeyWdNm, KeyWdFontSize, ShowMgGlass, LegendGridWidth, LegendGrindHeight);
+                    SelCat, true, ShowKeyWdNm, KeyWdFontSize, ShowMgGlass, LegendGridWidth, LegendGridHeight);
             }
         }
 
-        public void SaveToTiff(string TiffFNm, int Width, int Height, int LegendGridWidth, int LegendGrindHeight) {
+        public void SaveToTiff(string TiffFNm, int Width, int Height, int LegendGridWidth, int LegendGridHeight) {
             if (VizMapId != -1) {
                 int SelCat = -1;
                 if (cbCategory.Items.Count > 0) SelCat = cbCategory.SelectedIndex;
                 DocAtlasLib.SaveTiff(VizMapId, TiffFNm, Width, Height,
                     ShowPointNm, PointFontSize, PointNmFontScale, PointWgtThreshold,
-                    SelCat, true, ShowKeyWdNm, KeyWdFontSize, ShowMgGlass, LegendGridWidth, LegendGrindHeight);
+                    SelCat, true, ShowKeyWdNm, KeyWdFontSize, ShowMgGlass, LegendGridWidth, LegendGridHeight);
             }
         }
 
-        public void SaveToLegend(string TxtFNm, int LegendGridWidth, int LegendGrindHeight) {
+        public void SaveToLegend(string TxtFNm, int LegendGridWidth, int LegendGridHeight) {
             if (VizMapId != -1) {
-                DocAtlasLib.SaveLegend(VizMapId, TxtFNm, LegendGridWidth, LegendGrindHeight);
+                DocAtlasLib.SaveLegend(VizMapId, TxtFNm, LegendGridWidth, LegendGridHeight);
             }
         }
 
@@ -507,8 +506,8 @@ namespace DocAtlasControl {
                     // DIdV is the id of a library-owned integer vector, read by position from 0 to
                     // Docs - 1.
                     int Docs = DocAtlasLib.GetIntVLen(DIdV);
-                    for (int DocV = 0; DocV < Docs; DocV++) {
-                        int DId = DocAtlasLib.GetIntVVal(DIdV, DocV);
+                    for (int DocN = 0; DocN < Docs; DocN++) {
+                        int DId = DocAtlasLib.GetIntVVal(DIdV, DocN);
                         string Title = DocAtlasLib.GetDocTitle(VizMapId, DId);
                         DIdTitleV.Add(new VizMapDoc(DId, Title, "", ""));
                     }
