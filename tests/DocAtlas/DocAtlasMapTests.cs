@@ -121,7 +121,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job01_FolderAfterDialog_CancelKeepsMap() {
+        public void FolderAfterDialog_CancelKeepsMap() {
             Put("in/top.txt", "A note about computers and football matches.");
             Put("in/skip.pdf", "not a document");
             Put("in/sport/football.txt", "The football team won the league match.");
@@ -142,7 +142,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job02_LineDocuments_ParserChoicesChangeTheWords() {
+        public void LineDocuments_ParserChoicesChangeTheWords() {
             string FNm = Put("one.txt", "D1 !sport !tech the the running runs run big data big data big data\n");
             Answer(DialogResult.OK, Dlg => { SetBox(Dlg, "cbSwSetType", 0); SetBox(Dlg, "cbStemmerType", 0); SetBox(Dlg, "nudMxNGramLen", 2); SetBox(Dlg, "nudMnNGramFq", 3); });
             Map.NewFromLnDoc(FNm);
@@ -155,7 +155,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job03_XmlKinds_DynamicFramesMove() {
+        public void XmlKinds_DynamicFramesMove() {
             NewFromXml(Map.NewFromXmlStaticDoc);
             Assert.Equal(4, Titles().Count);
             Assert.Equal(1, DocAtlasLib.GetFrames(MapId()));
@@ -176,7 +176,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job04_BowFile() {
+        public void BowFile() {
             string FNm = Put("docs.bow", "goal\tsport\tA goal in the match\tgoal:0.5 football match:0.9\n" +
                 "chip\ttech\tA computer chip\tchip:0.9 computer:0.4\ncode\ttech\tSoftware code\tsoftware:0.7 code:0.7\n");
             Map.NewFromBow(FNm);
@@ -186,7 +186,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job05_CollectionBuiltInCode() {
+        public void CollectionBuiltInCode() {
             int BowId = Map.NewBowDocBs(false, false);
             string[] WordV = { "apple", "pear", "engine", "wheel" };
             for (int WId = 0; WId < WordV.Length; WId++) Assert.True(Map.AddWordStr(BowId, WordV[WId], WId));
@@ -208,7 +208,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job06_SaveAndLoadVizMap() {
+        public void SaveAndLoadVizMap() {
             NewFromXml(Map.NewFromXmlDynamicDoc);
             List<string> TitleV = Titles();
             string FNm = Path.Combine(Dir, "map.vizmap");
@@ -221,7 +221,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job07_SaveVrmlPicturesLegend() {
+        public void SaveVrmlPicturesLegend() {
             NewFromLines();
             Map.SaveToVrml(Path.Combine(Dir, "map.wrl"));
             string Vrml = File.ReadAllText(Path.Combine(Dir, "map.wrl"));
@@ -243,7 +243,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job08_Painting() {
+        public void Painting() {
             NewFromLines();
             foreach (string Nm in new[] { "cbShowPointNm", "cbShowKeyWd", "cbShowMgGlass" }) Ctl<CheckBox>(Nm).Checked = false;
             Assert.Equal(5, Dots().Count);
@@ -271,7 +271,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job09_ZoomModeDragWheelClick() {
+        public void ZoomModeDragWheelClick() {
             Map.ShowSelDocInfo = true;
             Map.ShowControlPanel = true;
             NewFromXml(Map.NewFromXmlStaticDoc);
@@ -300,7 +300,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job10_SelectModeDragAndUnselectAll() {
+        public void SelectModeDragAndUnselectAll() {
             NewFromLines();
             Map.Mode = VizMapMode.SelectMode;
             PictureBox Canvas = Ctl<PictureBox>("pbCanvas");
@@ -314,7 +314,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job11_SelectDocShowsItsFrame_UnselectAll() {
+        public void SelectDocShowsItsFrame_UnselectAll() {
             NewFromXml(Map.NewFromXmlDynamicDoc);
             int DId = Titles().IndexOf("Tennis open");
             Map.SelectDoc(DId);
@@ -326,7 +326,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Job12_ShowPropertiesHideAndShowGroups() {
+        public void ShowPropertiesHideAndShowGroups() {
             Map.ShowMapProperties = true; Map.ShowLadscapesAndQueries = true; Map.ShowThresholds = false; Map.ShowSelDocInfo = true;
             Map.ShowControlPanel = true;
             Assert.False(Ctl<SplitContainer>("splitContainer1").Panel1Collapsed);
@@ -346,7 +346,7 @@ namespace DocAtlasTests {
         }
 
         [Fact]
-        public void Fault_NoMapCallsDoNothing_BigMapStartsWithoutNames() {
+        public void NoMapCallsDoNothing_BigMapStartsWithoutNames() {
             Map.UnselectAll();
             Map.SelectDoc(0);
             Map.SaveToBmp(Path.Combine(Dir, "none.bmp"), 10, 10, 1, 1);

@@ -6,7 +6,7 @@ using NetOntoGenLib;
 using Xunit;
 
 namespace NetOntoGenLibTests {
-  // the facade's jobs that no OntoGenGUI handler calls (the handlers' jobs are tested through frmMain)
+  // the facade's calls that no OntoGenGUI handler makes (the handlers are tested through frmMain)
   public class CoreTests {
 
     // documents 0-2 about sport, 3-5 about cooking, with categories; the root holds them all

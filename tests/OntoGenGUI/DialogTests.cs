@@ -33,7 +33,7 @@ namespace OntoGenGUITests {
       return (T)Parent.Controls.Find(CtlNm, true)[0];
     }
 
-    // the standard stop-word set drops "the" (Job2 loads with the empty one, which keeps it)
+    // the standard stop-word set drops "the" (frmMain's save-and-load test loads with the empty one, which keeps it)
     [Fact]
     public void ParserParamsStandardStopWordSetDropsThe() {
       using (var Dlg = new frmParserParams()) {

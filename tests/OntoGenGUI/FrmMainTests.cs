@@ -12,7 +12,7 @@ using OntoGenGUI;
 using Xunit;
 
 namespace OntoGenGUITests {
-  // frmMain's jobs (new, save, load and include an ontology, exports, the concept tree and graph, the
+  // frmMain's work (new, save, load and include an ontology, exports, the concept tree and graph, the
   // details, sub-concepts, documents, visualization and relations panels, the hidden entries), each
   // driven through its menus, buttons and handlers; the modal dialogs they open are answered from
   // a timer on the UI thread, as a user would answer them
@@ -163,7 +163,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job1_NewOntologyFromFolderAndLineDocumentsUnlocksTheWindow() {
+    public void NewOntologyFromFolderAndLineDocumentsUnlocksTheWindow() {
       Assert.False(F<SplitContainer>("scWindow").Panel1.Enabled);
       Assert.False(F<ToolStripMenuItem>("mnuSaveOntology").Enabled);
       loadFolder();
@@ -186,7 +186,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job2_SaveAndLoadOntologyWithItsBowAndParserSettings() {
+    public void SaveAndLoadOntologyWithItsBowAndParserSettings() {
       // no stop words, the Porter stemmer, 2-grams of any frequency
       loadFolder(Dlg => {
         all(Dlg).OfType<ComboBox>().Single(c => c.Name == "cbSwSetType").SelectedIndex = 1;
@@ -226,20 +226,20 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job3_Exports() {
+    public void Exports() {
       loadFolder();
       addTwoSubCpts();
       select(0);
-      var Jobs = new[] { Tuple.Create("mnuExportCsv", "m.csv"), Tuple.Create("mnuExportTaxonomy", "t.csv"),
+      var Exports = new[] { Tuple.Create("mnuExportCsv", "m.csv"), Tuple.Create("mnuExportTaxonomy", "t.csv"),
         Tuple.Create("mnuExportCptDocs", "d.csv"), Tuple.Create("mnuExportOwlCpt", "c.owl"),
         Tuple.Create("mnuExportOWLCptInst", "i.owl"), Tuple.Create("mnuExportProlog", "p.pl") };
       // under a decimal-comma locale the similarity still takes one column
       CultureInfo Culture = CultureInfo.CurrentCulture;
       CultureInfo.CurrentCulture = new CultureInfo("de-DE");
       try {
-        foreach (var Job in Jobs) {
-          Answer(File_(path(Job.Item2)));
-          Click(Job.Item1);
+        foreach (var Export in Exports) {
+          Answer(File_(path(Export.Item2)));
+          Click(Export.Item1);
         }
       } finally { CultureInfo.CurrentCulture = Culture; }
       Assert.Equal(9, File.ReadAllLines(path("m.csv")).Length);
@@ -264,7 +264,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job4_IncludeFolderAndNamedLineDocuments() {
+    public void IncludeFolderAndNamedLineDocuments() {
       loadFolder();
       // a .txt and an .html file (its tags and entities dropped) of words the collection has
       int Words = OntoGenLib.GetWords();
@@ -281,7 +281,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job5_ConceptHierarchyEditsAndGraphClicks() {
+    public void ConceptHierarchyEditsAndGraphClicks() {
       loadFolder();
       Click("btnAllConceptsNew");
       int Child = OntoGenLib.GetSelectedCptId();
@@ -312,7 +312,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job6_ConceptDetails() {
+    public void ConceptDetails() {
       loadFolder();
       int SubCptId = addTwoSubCpts()[0];
       select(SubCptId);
@@ -348,7 +348,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job7_SubConceptSuggestionsAndQuery() {
+    public void SubConceptSuggestionsAndQuery() {
       loadFolder();
       Click("btnConceptSubconcepts");
       ListView Sugs = F<ListView>("lvConceptSuggestList");
@@ -415,7 +415,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job8_DocumentsPanel() {
+    public void DocumentsPanel() {
       loadFolder();
       List<int> SubCptIdV = addTwoSubCpts();
       select(SubCptIdV[0]);
@@ -473,7 +473,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job9_VisualizationStripAddAndPrune() {
+    public void VisualizationStripAddAndPrune() {
       loadFolder();
       Click("btnConceptDocAtlas");
       DocAtlasMap Map = F<DocAtlasMap>("dafConceptDocAtlas");
@@ -498,7 +498,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job10_RelationsPanel() {
+    public void RelationsPanel() {
       loadFolder();
       List<int> SubCptIdV = addTwoSubCpts();
       select(SubCptIdV[0]);
@@ -525,7 +525,7 @@ namespace OntoGenGUITests {
     }
 
     [Fact]
-    public void Job11_HiddenAndSecondaryEntries() {
+    public void HiddenAndSecondaryEntries() {
       loadFolder();
       // a .bow of other documents than the folder's, with categories
       write("other.bow", "b1\tsport\tfootball goal\tfootbal:1 goal:1\nb2\tmusic\tsong band\tsong:1 band:1\n" +
